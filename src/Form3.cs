@@ -16,7 +16,7 @@ namespace GallaRel
             InitializeComponent();
 
             lbProduct.Text = owner.m_sProName;
-            lbActId.Text = owner.m_EntId;
+            lbActId.Text = owner.m_sActCode;
             lbExpire.Text = owner.m_sExpiredDate;
         }
 

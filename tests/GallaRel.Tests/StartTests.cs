@@ -128,9 +128,10 @@ namespace GallaRel.Tests
         public void Option5GoesOnOnlyOnContinue(string choice, bool goesOn)
         {
             Form2 form = null;
-            Tool.Answering(dialog => Tool.Click(dialog, choice), () => form = Tool.Start("5", "ACT-2024-000111"));
+            string shown = Tool.Answering(dialog => Tool.Click(dialog, choice), () => form = Tool.Start("5", "ACT-2024-000111"));
             using (form)
             {
+                Assert.Subset(shown.Split('\n').ToHashSet(), new[] { "Prevue Pro", "ACT-2024-000111", Expiry(2027, 3, 5) }.ToHashSet());
                 Assert.Equal(goesOn, form.Visible);
                 if (goesOn)
                     Assert.Equal(200, form.panel3.Height);
