@@ -637,7 +637,7 @@ namespace GallaRel
                 // overwriting, so the last TorvoTro record wins. In ascending order that is the
                 // one with the latest expiry. The product check on the form field ignores case,
                 // but the check on each record does not.
-                if (m_sActCode.Length < 10 && string.Compare(this.m_sProName, "TorvoTro",true)==0) //Just select greatest expire one
+                if (m_sActCode.Length <= 10 && string.Compare(this.m_sProName, "TorvoTro",true)==0) //Just select greatest expire one
                 {
                     foreach (LRecord lr in this.m_LR)
                     {
@@ -1027,9 +1027,9 @@ namespace GallaRel
                         {
                             string tfs= s.Substring(istart2 + 1, istop2 - istart2);
                             tfs = tfs.Trim();
-                            // The match is exact and case-sensitive, unlike the case-insensitive
-                            // lookups in the constructor and Form2_Load.
-                            if (string.Compare(tfs, sactid) == 0)
+                            // The match ignores case, like the lookups in the constructor and
+                            // Form2_Load, and the stored spelling is sent on.
+                            if (string.Compare(tfs, sactid, true) == 0)
                             {
                                 sactid = tfs;
                                 break;
@@ -1133,6 +1133,8 @@ namespace GallaRel
             {
                 if (rbActivate.Checked)
                     status.AppendText("Activate Failed:\r\n" + ex.Message + "\r\n");
+                else if (rbRenew.Checked)
+                    status.AppendText("Purchase Renewal Failed:\r\n" + ex.Message + "\r\n");
                 else if (rbRepair.Checked)
                     status.AppendText("Repair Failed:\r\n" + ex.Message + "\r\n");
                 else 
@@ -1146,9 +1148,9 @@ namespace GallaRel
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string subject = "subject=TorvoTro%20renewal%20information%20";
-            // When renewal is not checked and nothing is selected, renewal is checked for the user
+            // When renewal is not checked or nothing is selected, renewal is checked for the user
             // and the click must be repeated.
-            if (!this.rbRenew.Checked && activationID.SelectedIndex<0)
+            if (!this.rbRenew.Checked || activationID.SelectedIndex<0)
             {
                 rbRenew.Checked = true;
                 MessageBox.Show(this, "Please verify that Purchase Renewal is checked and activation id is selected",this.Text);

@@ -37,6 +37,22 @@ namespace GallaRel.Tests
 
                 Tool.Find<ComboBox>(form, "activationID").Text = "ACT-2024-000111";
                 AssertRefused("return FID-1001 and activate ACT-2024-000111" + host, Tool.Console(() => Tool.Click(form, "btAct")));
+
+                // A stored ID typed in another case is still renewed, under its stored spelling.
+                Tool.Type(Tool.Find<ComboBox>(form, "activationID"), "act-2024-000111");
+                AssertRefused("return FID-1001 and activate ACT-2024-000111" + host, Tool.Console(() => Tool.Click(form, "btAct")));
+            }
+        }
+
+        // Mono cannot open the renewal page, so this shows how a failure to open it is reported.
+        [Fact]
+        public void PurchaseRenewalRunsNoUtilityAndReportsItsOwnFailure()
+        {
+            using (Form2 form = Tool.Start())
+            {
+                Tool.Find<RadioButton>(form, "rbRenew").Checked = true;
+                Assert.Equal("", Tool.Console(() => Tool.Click(form, "btAct")));
+                Assert.DoesNotContain("Return Failed", Tool.Find<RichTextBox>(form, "status").Text);
             }
         }
 

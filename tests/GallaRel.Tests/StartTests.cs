@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,6 +40,18 @@ namespace GallaRel.Tests
             {
                 Assert.Equal("Given Name", form.m_sProName);
                 Assert.Equal(Expiry(2026, 1, 1), form.m_sExpiredDate);
+            }
+        }
+
+        // A code of 10 characters or fewer is not used, so TorvoTro takes its latest stored license.
+        [Fact]
+        public void TorvoTroWithNoUsableCodeTakesItsLatestLicense()
+        {
+            File.WriteAllText(Path.Combine(Tool.Folder, "trustedstorage.txt"), "F1|ACT-TORVO-0001|TorvoTro|1-Jan-2028\nF2|ACT-TORVO-0002|TorvoTro|1-Jan-2027\n");
+            using (Form2 form = Program.CreateForm(new[] { "8", "0123456789", "TorvoTro" }))
+            {
+                Assert.Equal("ACT-TORVO-0001", form.m_sActCode);
+                Assert.Equal(Expiry(2028, 1, 1), form.m_sExpiredDate);
             }
         }
 

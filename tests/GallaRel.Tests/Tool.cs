@@ -46,6 +46,12 @@ namespace GallaRel.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        // A user's typing in a combo box's edit field: unlike setting Text, it keeps the case of a stored item.
+        public static void Type(ComboBox box, string text)
+        {
+            ((Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).Text = text;
+        }
+
         public static string[] Items(Form2 form, string name)
         {
             return Find<ComboBox>(form, name).Items.Cast<string>().ToArray();
