@@ -657,7 +657,6 @@ namespace GallaRel
         //
         int GetTrustStoragInfo(bool UIout)
         {
-            int errorCode = 0;
             // UIout is forced to true, so the listing is always run hidden with /c and its output
             // captured.
             UIout = true;
@@ -665,7 +664,6 @@ namespace GallaRel
 
             Process p = new Process();
             string curpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string ss = Directory.GetCurrentDirectory();
 
             // This is the same directory switch as in runCommand, so the bare utility names
             // resolve to the files next to this executable.
@@ -701,7 +699,7 @@ namespace GallaRel
             string error = p.StandardError.ReadToEnd();
             status.AppendText( error+"\r\n");
             p.Close();
-            return errorCode;
+            return 0;
 
         }       // GeTrustStorageInfo
 
@@ -712,7 +710,6 @@ namespace GallaRel
         {
             Process command = new Process();
             string curpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string ss = Directory.GetCurrentDirectory();
 
             Directory.SetCurrentDirectory(curpath);
             string args = "";
@@ -921,8 +918,7 @@ namespace GallaRel
             }           // machin ewide
             else if (!String.IsNullOrWhiteSpace(sUser))
             {
-                sMac = sUser+"\n";
-                status.AppendText(sMac);
+                status.AppendText(sUser + "\n");
                 status.Update();
                 return;
             }   // user wide
@@ -1070,14 +1066,12 @@ namespace GallaRel
             // activating again, both in one utility call. An ID without one is simply activated.
             if (!string.IsNullOrEmpty(sfullfilemtid) && !string.IsNullOrEmpty(sactid))
             {
-                string sop = " -return ";
-                args = "-t " + this.m_sflexsev + sop + sfullfilemtid + " -a " + sactid +" vendor{Host_Machine=" + hostName + "}";
+                args = "-t " + this.m_sflexsev + " -return " + sfullfilemtid + " -a " + sactid +" vendor{Host_Machine=" + hostName + "}";
                 runCommand(args, false, false, true);
             }       // fulfillmentid
             else if (!string.IsNullOrEmpty(sactid))
             {
-                string sop = " -a ";
-                args = "-t " + m_sflexsev + sop+ sactid + " vendor{Host_Machine="+hostName+"}";
+                args = "-t " + m_sflexsev + " -a " + sactid + " vendor{Host_Machine="+hostName+"}";
                 runCommand(args, false, false, true);
             }       // just activation
         }       // runUpdateCMD
