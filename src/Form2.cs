@@ -1005,7 +1005,7 @@ namespace GallaRel
             if (string.IsNullOrEmpty(sactid))
                 sactid = activationID.Text.Trim();
 
-            string sfullfilemtid = "";
+            string sfulfillmentid = "";
             if (!string.IsNullOrEmpty(s))
             {
                 // The Nth Entitlement Id is paired with the Nth Fulfillment Id, because both
@@ -1021,13 +1021,13 @@ namespace GallaRel
                         int istop2 = s.IndexOf('\n', istart2);
                         if (istop2 > 0)
                         {
-                            string tfs= s.Substring(istart2 + 1, istop2 - istart2);
-                            tfs = tfs.Trim();
+                            string sentid= s.Substring(istart2 + 1, istop2 - istart2);
+                            sentid = sentid.Trim();
                             // The match ignores case, like the lookups in the constructor and
                             // Form2_Load, and the stored spelling is sent on.
-                            if (string.Compare(tfs, sactid, true) == 0)
+                            if (string.Compare(sentid, sactid, true) == 0)
                             {
-                                sactid = tfs;
+                                sactid = sentid;
                                 break;
                             }   // ==
                         }   // stop
@@ -1044,8 +1044,8 @@ namespace GallaRel
                     int istop2 = s.IndexOf('\n', (istart2));
                     if (istop2 > 0)
                     {
-                        sfullfilemtid = s.Substring(istart2 + 1, istop2 - istart2);
-                        sfullfilemtid =sfullfilemtid.Trim();
+                        sfulfillmentid = s.Substring(istart2 + 1, istop2 - istart2);
+                        sfulfillmentid =sfulfillmentid.Trim();
                     }   // stop
                 }   //mat
             }   // not null
@@ -1064,9 +1064,9 @@ namespace GallaRel
             hostName = "\"" + hostName + "\"";
             // An ID that already has a fulfillment is renewed by returning that fulfillment and
             // activating again, both in one utility call. An ID without one is simply activated.
-            if (!string.IsNullOrEmpty(sfullfilemtid) && !string.IsNullOrEmpty(sactid))
+            if (!string.IsNullOrEmpty(sfulfillmentid) && !string.IsNullOrEmpty(sactid))
             {
-                args = "-t " + this.m_sflexsev + " -return " + sfullfilemtid + " -a " + sactid +" vendor{Host_Machine=" + hostName + "}";
+                args = "-t " + this.m_sflexsev + " -return " + sfulfillmentid + " -a " + sactid +" vendor{Host_Machine=" + hostName + "}";
                 runCommand(args, false, false, true);
             }       // fulfillmentid
             else if (!string.IsNullOrEmpty(sactid))
@@ -1155,18 +1155,18 @@ namespace GallaRel
             string sentitlement = this.m_LR[activationID.SelectedIndex].entid.Trim();
             string bodyurl = "Https%3A%2F%2Flicensing.example%2Frenew%2FProcessRenewal%3FAct%3D" +sentitlement;
             string sexpiredate = this.m_LR[activationID.SelectedIndex].expired;
-            string prudname = this.m_LR[activationID.SelectedIndex].prodName;
+            string prodname = this.m_LR[activationID.SelectedIndex].prodName;
 
             sexpiredate = "%20The%20current%20subscription%20expires%20on%20" + sexpiredate;
             // The text is already percent-encoded for the mailto link: %20 is a space, %2E is a
             // period and %0D%0A is a line break.
             string body = "Please%20use%20the%20following%20link%20to%20renew%20the%20annual%20subscription%20for%20TorvoTro%2E"+sexpiredate+".%0D%0A%0D%0A"+bodyurl;
-            if (!string.IsNullOrEmpty(prudname))
+            if (!string.IsNullOrEmpty(prodname))
             {
                 // Every "TorvoTro" in the subject and body is replaced by the stored product name,
                 // when that name is known.
-                subject = subject.Replace("TorvoTro", prudname);
-                body = body.Replace("TorvoTro", prudname);
+                subject = subject.Replace("TorvoTro", prodname);
+                body = body.Replace("TorvoTro", prodname);
             }
             Process.Start("mailto:?" + subject + "&body=" + body);
         }
@@ -1190,7 +1190,7 @@ namespace GallaRel
                 MessageBox.Show(this,"No floating server connection Set",this.Text);
                 return;
             }    // no env
-            string tfs = "";
+            string sid = "";
             if (this.cbBorrowReturn.Text.Trim() == "" || string.IsNullOrEmpty(cbBorrowReturn.Text))
             {
                 if(rdBorrow.Checked)
@@ -1199,16 +1199,16 @@ namespace GallaRel
                     MessageBox.Show(this,"Enter valid fullfilment Id",this.Text);
                 return;
             }       // cbBorrowReturn
-            tfs=cbBorrowReturn.Text.Trim();
+            sid=cbBorrowReturn.Text.Trim();
 
-            string sargs2 = " -a ";
+            string op = " -a ";
             // Any state other than Borrow sends -return, so cbBorrowReturn must then hold a
             // fulfillment ID.
             if (!rdBorrow.Checked)
-                sargs2 = " -return ";
+                op = " -return ";
 
-            string sargs1 = "-t " + s + sargs2 + tfs;
-            runCommand(sargs1, false, false, true);
+            string sargs = "-t " + s + op + sid;
+            runCommand(sargs, false, false, true);
         }           // btBorrorw
 
         private void btReturnLocal_Click(object sender, EventArgs e)
@@ -1225,17 +1225,16 @@ namespace GallaRel
                 MessageBox.Show(this, "No floating server connection Set", this.Text);
                 return;
             }    // no env
-            string tfs = "";
+            string sid = "";
             if (activationID.Text.Trim() == "" || string.IsNullOrEmpty(activationID.Text) )
             {
                 MessageBox.Show(this, "Enter valid fullfilment Id", this.Text);
                 return;
             }       // cbBorrowReturn
-            tfs = activationID.Text.Trim();
+            sid = activationID.Text.Trim();
 
-            string sargs2 = " -return ";
-            string sargs1 = "-t " + s + sargs2+ tfs;
-            runCommand(sargs1, false, false, true);
+            string sargs = "-t " + s + " -return " + sid;
+            runCommand(sargs, false, false, true);
         }               // return
 
         private void ckBorrowReturn_Click(object sender, EventArgs e)
