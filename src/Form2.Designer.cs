@@ -128,7 +128,7 @@ namespace GallaRel
             this.label1.TabIndex = 0;
             this.label1.Text = "Online Activation/Processing";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label1.Click += new System.EventHandler(this.label3_Click);
+            this.label1.Click += new System.EventHandler(this.header_Click);
             // 
             // groupBox5
             // 
@@ -275,7 +275,7 @@ namespace GallaRel
             this.label3.TabIndex = 0;
             this.label3.Text = "Connect to Local License Server";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label3.Click += new System.EventHandler(this.label3_Click);
+            this.label3.Click += new System.EventHandler(this.header_Click);
             // 
             // groupBox1
             // 
@@ -441,7 +441,7 @@ namespace GallaRel
             this.label2.TabIndex = 0;
             this.label2.Text = "Offline Activation/Processing";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label2.Click += new System.EventHandler(this.label3_Click);
+            this.label2.Click += new System.EventHandler(this.header_Click);
             // 
             // groupBox4
             // 

@@ -140,7 +140,7 @@ namespace GallaRel
             }        // need get expired date and prouduct name
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void header_Click(object sender, EventArgs e)
         {
             // This is an accordion handler shared by all three header labels. The clicked panel
             // toggles between 200 and 25 pixels, and every other panel collapses to 25.
@@ -254,7 +254,7 @@ namespace GallaRel
             {
                 // Options 4 and 5 open the local license server panel on a client.
                 if (m_bIsClient)
-                    label3_Click(label3, null);
+                    header_Click(label3, null);
             }       // show repair etc
 
             if (!m_bIsClient && (m_LR.Count==1))
@@ -513,7 +513,7 @@ namespace GallaRel
                 return 0;
 
             m_bNeedReloadTS = false;
-            GetTrustStoragInfo(false);
+            GetTrustStorageInfo(false);
             string s = m_sTStext;
             m_LR.Clear();
 
@@ -655,7 +655,7 @@ namespace GallaRel
         //
         // APP.TRAN
         //
-        int GetTrustStoragInfo(bool UIout)
+        int GetTrustStorageInfo(bool UIout)
         {
             // UIout is forced to true, so the listing is always run hidden with /c and its output
             // captured.
@@ -701,7 +701,7 @@ namespace GallaRel
             p.Close();
             return 0;
 
-        }       // GeTrustStorageInfo
+        }       // GetTrustStorageInfo
 
         //
         // Run two command
@@ -999,7 +999,7 @@ namespace GallaRel
         //
         public void runUpdateCMD(String args, string sactid="", bool UIout = false, bool bRenew = false)
         {
-            GetTrustStoragInfo(false);
+            GetTrustStorageInfo(false);
             string s = this.m_sTStext;
             // Get Secure section INfo
             if (string.IsNullOrEmpty(sactid))
